@@ -20,8 +20,8 @@ namespace HDP1223Demo
                 Console.WriteLine($"readState={readState}");
 
                 Random random = new Random();
-                int index = random.Next(1, 30);
-                HDP1223Lib.SetVoltag(index);
+                int voltag = random.Next(1, 30);
+                HDP1223Lib.SetVoltag(voltag);
 
                 float readVoltagValue = 0;
                 HDP1223Lib.ReadVoltag_set(ref readVoltagValue);
